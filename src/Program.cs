@@ -16,8 +16,8 @@ class Program
         {
             CredentialsBase credentials = new BasicCredentials(args[2], args[3]);
             GatewayPublicKey gatewayPublicKey = new GatewayPublicKey(args[0], args[1]);
-            AsymmetricKeyEncryptor de = new AsymmetricKeyEncryptor(gatewayPublicKey);
-            CredentialDetails credentialDetails = new CredentialDetails(credentials, PrivacyLevel.None, EncryptedConnection.Encrypted, de, null);
+            AsymmetricKeyEncryptor encryptor = new AsymmetricKeyEncryptor(gatewayPublicKey);
+            CredentialDetails credentialDetails = new CredentialDetails(credentials, PrivacyLevel.None, EncryptedConnection.Encrypted, encryptor, null);
             // Credentials holds the encrypted string, not the plain user name and password.
             Console.WriteLine(credentialDetails.Credentials);
         }
